@@ -1,0 +1,4 @@
+public static class ProductInfo
+{
+    public const int ProductId = 1;
+}

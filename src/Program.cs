@@ -1,0 +1,10 @@
+using System;
+
+public static class Program
+{
+    [STAThread]
+    static void Main()
+    {
+        UpdateChecker.CheckForUpdate();
+    }
+}
