@@ -19,7 +19,7 @@ public static class UpdateChecker
         {
             if (IsNewerVersionAvailable(strVersionCurrent))
             {
-                if (AskForUserConsentToInstallNewVesion())
+                if (AskForUserConsentToInstallNewVersion())
                 {
                     RunUpdateProcessAndCloseProgram();
                 }
@@ -51,7 +51,7 @@ public static class UpdateChecker
         }
     }
 
-    private static bool AskForUserConsentToInstallNewVesion()
+    private static bool AskForUserConsentToInstallNewVersion()
     {
         DialogResult answerForNewVersion =
           MessageBox.Show(StringResources.GetString(216928873),
