@@ -8,7 +8,7 @@ public static class UpdateChecker
 {
     private static int GetProductId()
     {
-        return (int)ProductInfo.ProductId;
+        return ProductInfo.ProductId;
     }
 
     public static void CheckForUpdate()
